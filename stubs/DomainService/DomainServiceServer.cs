@@ -52,6 +52,8 @@ namespace NorraVel.Api.Remote {
         
         Held Own(string domainName) => account.TryGetValue(domainName ?? "", out var held) ? held : throw new InvalidOperationException(domainName + " is not in your account");
         
+        static WhoisContact Registrant(Domain domain) => (domain.contacts ?? new WhoisContact[0]).FirstOrDefault(c => c.type == "registrant");
+        
         void Add(Domain domain)
         {
             account[domain.name] = new Held { domain = domain, authCode = Guid.NewGuid().ToString("N").Substring(0, 12).ToUpperInvariant() };
@@ -59,9 +61,10 @@ namespace NorraVel.Api.Remote {
         
         public string checkAvailability(string domainName)
         {
-            if (account.ContainsKey(domainName ?? "")) return "inyouraccount";
-            if (elsewhere.ContainsKey(domainName ?? "")) return "notfree";
-            var dot = (domainName ?? "").IndexOf('.');
+            domainName ??= "";
+            if (account.ContainsKey(domainName)) return "inyouraccount";
+            if (elsewhere.ContainsKey(domainName)) return "notfree";
+            var dot = domainName.IndexOf('.');
             return dot < 0 || !tlds.ContainsKey(domainName.Substring(dot)) ? "unavailable" : "free";
         }
         
@@ -71,7 +74,7 @@ namespace NorraVel.Api.Remote {
         public string getWhois(string domainName)
         {
             var held = account.TryGetValue(domainName ?? "", out var own) ? own : elsewhere.TryGetValue(domainName ?? "", out var other) ? other : throw new InvalidOperationException(domainName + " is not registered");
-            var registrant = (held.domain.contacts ?? new WhoisContact[0]).FirstOrDefault(c => c.type == "registrant") ?? new WhoisContact();
+            var registrant = Registrant(held.domain) ?? new WhoisContact();
             var lines = new List<string> { "Domain name: " + domainName, "Registrant: " + registrant.firstName + " " + registrant.lastName, "Company: " + registrant.companyName, "Email: " + registrant.email };
             lines.AddRange((held.domain.nameservers ?? new Nameserver[0]).Select(n => "Nameserver: " + n.hostname));
             return string.Join("\n", lines);
@@ -118,7 +121,7 @@ namespace NorraVel.Api.Remote {
         {
             if (!elsewhere.TryGetValue(domain.name, out var held)) throw new InvalidOperationException(domain.name + " is not held at another registrar");
             var why = authCode != held.authCode ? "the auth code is wrong"
-                : ownerChange && !(domain.contacts ?? new WhoisContact[0]).Any(c => c.type == "registrant") ? "an owner change needs a registrant contact" : null;
+                : ownerChange && Registrant(domain) == null ? "an owner change needs a registrant contact" : null;
             if (why != null)
             {
                 actions[domain.name] = new Pending { action = new DomainAction { name = "transfer", hasFailed = true, message = why }, domain = domain, authCode = authCode, ownerChange = ownerChange };
